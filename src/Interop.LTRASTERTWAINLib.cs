@@ -83,6 +83,15 @@ namespace LTRASTERTWAINLib
     void TwainFileFormat(int lFormat, bool bEnd);
   }
 
+  [System.Runtime.InteropServices.ComVisible(false)]
+  [System.Runtime.InteropServices.ComEventInterface(typeof(_LEADRasterTwainEvents), typeof(_LEADRasterTwainEvents_EventProvider))]
+  public interface _LEADRasterTwainEvents_Event
+  {
+    event _LEADRasterTwainEvents_TwainPageEventHandler TwainPage;
+    event _LEADRasterTwainEvents_TwainFileEventHandler TwainFile;
+    event _LEADRasterTwainEvents_TwainFileFormatEventHandler TwainFileFormat;
+  }
+
   /// <summary>
   /// Bridges .NET event add and remove to COM connection-point Advise and Unadvise. It keeps one
   /// sink helper per subscribed delegate.
@@ -391,6 +400,20 @@ namespace LTRASTERTWAINLib
     [System.Runtime.InteropServices.DispId(33)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern short TwainAcquireFile([System.Runtime.InteropServices.In()] int hWnd, [System.Runtime.InteropServices.In()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pszName, [System.Runtime.InteropServices.In()] TwainFileFormatConstants lFormat);
+  }
+
+  [System.Runtime.InteropServices.ComImport()]
+  [System.Runtime.InteropServices.Guid("00130718-B1BA-11CE-ABC6-F5B2E79D9E3F")]
+  [System.Runtime.InteropServices.CoClass(typeof(LEADRasterTwainClass))]
+  public interface LEADRasterTwain : ILEADRasterTwain, _LEADRasterTwainEvents_Event
+  {
+  }
+
+  public partial class LEADRasterTwainClass
+  {
+    public virtual extern event _LEADRasterTwainEvents_TwainPageEventHandler TwainPage;
+    public virtual extern event _LEADRasterTwainEvents_TwainFileEventHandler TwainFile;
+    public virtual extern event _LEADRasterTwainEvents_TwainFileFormatEventHandler TwainFileFormat;
   }
 
   // Enumeration TwainMiscConstants.
