@@ -313,6 +313,25 @@ namespace LTRASTERTWAINLib
     {
       m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
     }
+    ~_LEADRasterTwainEvents_EventProvider()
+    {
+      System.Threading.Monitor.Enter(this);
+      try
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (_LEADRasterTwainEvents_SinkHelper aEventSinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit(this);
+      }
+    }
     public void Dispose()
     {
       // Runs Finalize through reflection, then suppresses finalization so the garbage collector

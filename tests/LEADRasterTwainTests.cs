@@ -75,5 +75,17 @@ namespace LTRASTERTWAINLib.Tests
       events.TwainPage -= handler;
       Xunit.Assert.Equal(4, pages);
     }
+
+    [Xunit.Fact]
+    public void DisposeDetachesEverySink()
+    {
+      int calls = 0;
+      events.TwainPage += () => calls++;
+      events.TwainFile += name => calls++;
+      ((System.IDisposable) events).Dispose();
+      twain.TwainAcquire(null, 0);
+      twain.TwainAcquireFile(0, "scan.png", TwainFileFormatConstants.TWFF_PNG);
+      Xunit.Assert.Equal(0, calls);
+    }
   }
 }
