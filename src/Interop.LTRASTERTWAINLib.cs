@@ -31,10 +31,10 @@ namespace LTRASTERTWAINLib
         m_TwainPageDelegate();
       return;
     }
-    public void TwainFile(string a)
+    public void TwainFile(string pszName)
     {
       if (m_TwainFileDelegate != null)
-        m_TwainFileDelegate(a);
+        m_TwainFileDelegate(pszName);
       return;
     }
     /// <summary>
@@ -42,10 +42,10 @@ namespace LTRASTERTWAINLib
     /// forwards only the kind whose delegate was set when it was created; the other two delegates
     /// stay null, so those calls return without effect.
     /// </summary>
-    public void TwainFileFormat(int a, bool b)
+    public void TwainFileFormat(int lFormat, bool bEnd)
     {
       if (m_TwainFileFormatDelegate != null)
-        m_TwainFileFormatDelegate(a, b);
+        m_TwainFileFormatDelegate(lFormat, bEnd);
       return;
     }
     internal _LEADRasterTwainEvents_SinkHelper()
