@@ -103,12 +103,8 @@ namespace LTRASTERTWAINLib
     private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
     private void Init()
     {
-      System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-      // This GUID is the same as the one on _LEADRasterTwainEvents. FindConnectionPoint uses it to
-      // ask the container for the point that fires those events.
-      System.Guid theGUID=new System.Guid(0x00130719, unchecked((short) 0xb1ba), (short) 0x11ce, 0xab, 0xc6, 0xf5, 0xb2, 0xe7, 0x9d, 0x9e, 0x3f);
-      m_ConnectionPointContainer.FindConnectionPoint(ref theGUID, out pConnectionPoint);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+      System.Guid theGUID = typeof(_LEADRasterTwainEvents).GUID;
+      m_ConnectionPointContainer.FindConnectionPoint(ref theGUID, out m_ConnectionPoint);
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
     public event _LEADRasterTwainEvents_TwainPageEventHandler TwainPage
