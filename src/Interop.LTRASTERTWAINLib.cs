@@ -119,11 +119,9 @@ namespace LTRASTERTWAINLib
           if (m_ConnectionPoint == null)
             Init();
           _LEADRasterTwainEvents_SinkHelper aEventSinkHelper = new _LEADRasterTwainEvents_SinkHelper();
-          int dwCookie = 0;
           // Every subscription advises its own sink on the same connection point and keeps the
           // cookie, because Unadvise must be given that exact cookie to detach this one sink.
-          m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
-          aEventSinkHelper.m_dwCookie  = dwCookie;
+          m_ConnectionPoint.Advise(aEventSinkHelper, out aEventSinkHelper.m_dwCookie);
           aEventSinkHelper.m_TwainPageDelegate  = value;
           m_aEventSinkHelpers.Add(aEventSinkHelper);
         }
@@ -188,9 +186,7 @@ namespace LTRASTERTWAINLib
           if (m_ConnectionPoint == null)
             Init();
           _LEADRasterTwainEvents_SinkHelper aEventSinkHelper = new _LEADRasterTwainEvents_SinkHelper();
-          int dwCookie = 0;
-          m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
-          aEventSinkHelper.m_dwCookie  = dwCookie;
+          m_ConnectionPoint.Advise(aEventSinkHelper, out aEventSinkHelper.m_dwCookie);
           aEventSinkHelper.m_TwainFileDelegate  = value;
           m_aEventSinkHelpers.Add(aEventSinkHelper);
         }
@@ -249,9 +245,7 @@ namespace LTRASTERTWAINLib
           if (m_ConnectionPoint == null)
             Init();
           _LEADRasterTwainEvents_SinkHelper aEventSinkHelper = new _LEADRasterTwainEvents_SinkHelper();
-          int dwCookie = 0;
-          m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
-          aEventSinkHelper.m_dwCookie  = dwCookie;
+          m_ConnectionPoint.Advise(aEventSinkHelper, out aEventSinkHelper.m_dwCookie);
           aEventSinkHelper.m_TwainFileFormatDelegate  = value;
           m_aEventSinkHelpers.Add(aEventSinkHelper);
         }
