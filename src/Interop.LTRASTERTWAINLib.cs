@@ -29,13 +29,11 @@ namespace LTRASTERTWAINLib
     {
       if (m_TwainPageDelegate != null)
         m_TwainPageDelegate();
-      return;
     }
     public void TwainFile(string pszName)
     {
       if (m_TwainFileDelegate != null)
         m_TwainFileDelegate(pszName);
-      return;
     }
     /// <summary>
     /// Each sink is advised for the whole events interface, so it receives all three events. It
@@ -46,7 +44,6 @@ namespace LTRASTERTWAINLib
     {
       if (m_TwainFileFormatDelegate != null)
         m_TwainFileFormatDelegate(lFormat, bEnd);
-      return;
     }
     internal _LEADRasterTwainEvents_SinkHelper()
     {
